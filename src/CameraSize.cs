@@ -10,6 +10,6 @@ public class CameraSize : MonoBehaviour
     void Start()
     {
         currentSize = GetComponent<Camera>().orthographicSize;
-         currentSize = newSize;
+         GetComponent<Camera>().orthographicSize = newSize;
     }
 }
