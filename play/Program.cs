@@ -10,8 +10,6 @@ using UnityEngine;
 
 public static class Program
 {
-    public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
     static bool quit;
 
     public static void Main(string[] args)

@@ -1,11 +1,14 @@
 // The scenes of the build, 0 to 3, built in code in place of Unity's scene files: the objects,
 // tags, layers, components and inspector values that the scripts rely on.
 using System;
+using System.Reflection;
 using TMPro;
 using UnityEngine;
 
 public static class Scenes
 {
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+
     public static void Register()
     {
         Action[] builders = { Menu, World, GameOver, Samples };
@@ -154,8 +157,8 @@ public static class Scenes
         dropdownB.value = -1;
         var text = Make("Text").AddComponent<TextMeshProUGUI>();
         // The inspector sets DropdownSample's private serialized fields.
-        typeof(DropdownSample).GetField("text", Program.Any).SetValue(sample, text);
-        typeof(DropdownSample).GetField("dropdownWithoutPlaceholder", Program.Any).SetValue(sample, dropdownA);
-        typeof(DropdownSample).GetField("dropdownWithPlaceholder", Program.Any).SetValue(sample, dropdownB);
+        typeof(DropdownSample).GetField("text", Any).SetValue(sample, text);
+        typeof(DropdownSample).GetField("dropdownWithoutPlaceholder", Any).SetValue(sample, dropdownA);
+        typeof(DropdownSample).GetField("dropdownWithPlaceholder", Any).SetValue(sample, dropdownB);
     }
 }
