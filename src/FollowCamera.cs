@@ -43,18 +43,18 @@ public class FollowCamera : MonoBehaviour
 
     void Start()
     {
-        transform.position = player.transform.position + offset;
-
         player = GameObject.FindGameObjectWithTag("personaje");
+
+        transform.position = player.transform.position + offset;
         //Aunque no este en modo libre de movimiento, pero está seleccionado libre movimiento, se activa libre movimiento
 
-        if (!movimientoVertical){
+        if (!movimientoVertical && !movimientoTotal){
             movimientoHorizontal=true;
             movimientoTotal=false;
         }
          
          
-        if (!movimientoHorizontal){
+        if (!movimientoHorizontal && !movimientoTotal){
             movimientoVertical =true; 
 
             movimientoTotal=false;

@@ -74,7 +74,7 @@ public class GoombaWalk : MonoBehaviour
   //lo multiplica por -1
     private void Flip(){
         moveRight = !moveRight;
-        Vector2 localScale = gameObject.transform.localScale;
+        Vector3 localScale = gameObject.transform.localScale;
         localScale.x *=-1;
         transform.localScale = localScale;
     }

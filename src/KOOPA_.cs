@@ -35,7 +35,6 @@ public float koopaPosition;
         isChafado = false;
         isShell = false;
         saltito = player.GetComponent<Movimiento2D>().fuerzaSalto;
-        saltito = 2;
         conteo = 0;
 
         animator.SetBool("IsShell", false); //Hago que al inicio se ejecute la animación del Koopa caminando
@@ -125,7 +124,7 @@ public float koopaPosition;
         moveRight = !moveRight; // Invertir la dirección
 
         // Flipear el objeto
-        Vector2 newScale = gameObject.transform.localScale;
+        Vector3 newScale = gameObject.transform.localScale;
             newScale.x *= -1;
             transform.localScale = newScale;
     }

@@ -240,7 +240,7 @@ public class Movimiento2D : MonoBehaviour
 
     // a lo anterior le pasa lo contrario en caso de que el mariete deje de tocar el suelo
       private void OnCollisionExit2D(Collision2D collision) {
-      if(collision.transform.CompareTag("floors")){
+      if(collision.transform.CompareTag("floors") || collision.transform.CompareTag("Obstacles")){
         suelo = false;
       }
 

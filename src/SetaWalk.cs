@@ -46,7 +46,7 @@ void Flip()
     moveRight = !moveRight; // Invertir la dirección
 
         // Flipear el objeto
-        Vector2 newScale = gameObject.transform.localScale;
+        Vector3 newScale = gameObject.transform.localScale;
             newScale.x *= -1;
             transform.localScale = newScale;
 }

@@ -43,9 +43,9 @@ public class Timer : MonoBehaviour
     {
         int minutes = Mathf.FloorToInt(currentTime / 120); 
 
-        // Whole seconds come from the remainder by 120, e.g. 95.7 shows as 95; the {0:00} format
-        // pads single digits, so 7.3 shows as 07.
-        int seconds = Mathf.FloorToInt(currentTime % 120);
+        // Whole seconds remaining, e.g. 95.7 shows as 95; the {0:00} format pads single digits,
+        // so 7.3 shows as 07.
+        int seconds = Mathf.FloorToInt(currentTime);
 
         hudscript.textTime.text = string.Format("{0:00}", seconds);
     }

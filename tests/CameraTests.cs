@@ -31,6 +31,18 @@ public class CameraTests : Game
         Assert.Equal(y, Math.Sign(Math.Round(Camera.y - 5f, 3)));
     }
 
+    // With no player set and only free mode chosen, Start finds the player and keeps free mode.
+    [Fact]
+    public void Camera_Start_finds_the_player_and_keeps_free_mode()
+    {
+        Open(1);
+        Get<FollowCamera>("Camera").player = null;
+        Get<FollowCamera>("Camera").movimientoHorizontal = false;
+        Run("set Camera movimientoTotal true", "place Player -5 5", "wait 1");
+        Assert.True(Camera.x < 4.02f);
+        Assert.True(Camera.y > 5f);
+    }
+
     [Fact]
     public void FadeOut_plays_and_the_shake_puts_the_camera_back()
     {

@@ -46,7 +46,7 @@ public class EnemyTests : Game
         Run("place Koopa 14 0", "place Player 14 1.5", "touch Player Koopa");
         var animator = Get<Animator>("Koopa");
         Assert.True(animator.GetBool("IsShell"));
-        Assert.Equal(0.04f, Get<Rigidbody2D>("Player").velocity.y, 3);
+        Assert.Equal(6f, Get<Rigidbody2D>("Player").velocity.y, 3);
         float x = Position("Koopa").x;
         Run("wait 2.9");
         Assert.Equal(x, Position("Koopa").x);

@@ -44,6 +44,8 @@ public class PlayerTests : Game
         Assert.Equal(6f, Velocity.y, 3);
         Run("leave Player Floor", "button Jump");
         Assert.Equal(6f, Velocity.y, 3);
+        Run("touch Player Pipe", "leave Player Pipe", "button Jump");
+        Assert.Equal(6f, Velocity.y, 3);
     }
 
     [Fact]

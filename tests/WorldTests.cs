@@ -132,4 +132,12 @@ public class WorldTests : Game
         Run("wait 90.1");
         Assert.Equal(2, Host.scene);
     }
+
+    [Fact]
+    public void Timer_shows_whole_seconds_over_two_minutes()
+    {
+        Open(1);
+        Run("set Timer totalTime 150");
+        Assert.Equal("149", Shown("time"));
+    }
 }
