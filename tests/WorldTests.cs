@@ -124,20 +124,12 @@ public class WorldTests : Game
     }
 
     [Fact]
-    public void Timer_counts_down_and_ends_the_game_at_zero()
+    public void Timer_counts_down_in_whole_seconds_and_ends_the_game_at_zero()
     {
         Open(1);
-        Run("wait 10.02");
-        Assert.Equal("89", Shown("time"));
-        Run("wait 90.1");
+        Run("set Timer totalTime 150", "wait 10");
+        Assert.Equal("139", Shown("time"));
+        Run("wait 140.1");
         Assert.Equal(2, Host.scene);
-    }
-
-    [Fact]
-    public void Timer_shows_whole_seconds_over_two_minutes()
-    {
-        Open(1);
-        Run("set Timer totalTime 150");
-        Assert.Equal("149", Shown("time"));
     }
 }
