@@ -55,8 +55,8 @@ public class KILL : MonoBehaviour
         mainCamera =  Camera.main;
 
         //asignación de propiedades de los BoxCollider2D, uno a cada lado para que se pueda pasar por debajo
-    box1 = gameObject.AddComponent<BoxCollider2D>() as BoxCollider2D;
-    box2 = gameObject.AddComponent<BoxCollider2D>() as BoxCollider2D;
+    box1 = gameObject.AddComponent<BoxCollider2D>();
+    box2 = gameObject.AddComponent<BoxCollider2D>();
     
 
     //variable donde guardaré la variable "player"-->> PLAYER
