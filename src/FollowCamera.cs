@@ -113,8 +113,7 @@ public class FollowCamera : MonoBehaviour
 
         //si el jugador es mayor de 0f entonces se moverá a la izquierda.
          if (playerViewportPosition.x >= 0f ){
-             Vector3 pos = transform.position;  
-            pos = player.transform.position + offset; 
+             Vector3 pos = player.transform.position + offset; 
             
             
             pos.y = -0.95f; 
@@ -137,8 +136,7 @@ public class FollowCamera : MonoBehaviour
             //creamos un nuevo vector que tendrá los valores de posición del jugador como tal y le añadiremos el offset
             //que será la posición a la que se moverá la cámara
             
-            Vector3 startPosition = transform.position;
-            startPosition = player.transform.position + offset;
+            Vector3 startPosition = player.transform.position + offset;
             
             //a este nuevo vector le añadiremos unos límites de valores que se añadieron en el inspector, que son los que
             //son necesarios para que la cámara solo dé 1 directo a la derecha.
@@ -177,8 +175,7 @@ public class FollowCamera : MonoBehaviour
 
         //si el jugador es mayor de 0f entonces se moverá a la izquierda.
          if (playerViewportPosition.y >= 0f ){
-             Vector3 pos = transform.position;  
-            pos = player.transform.position + offset; 
+             Vector3 pos = player.transform.position + offset; 
             
             
             pos.x = -1.5f; 
@@ -198,8 +195,7 @@ public class FollowCamera : MonoBehaviour
             //creamos un nuevo vector que tendrá los valores de posición del jugador como tal y le añadiremos el offset
             //que será la posición a la que se moverá la cámara
             
-            Vector3 startPosition = transform.position;
-            startPosition = player.transform.position + offset;
+            Vector3 startPosition = player.transform.position + offset;
             
             //a este nuevo vector le añadiremos unos límites de valores que se añadieron en el inspector, que son los que
             //son necesarios para que la cámara solo dé 1 directo hacia arriba.
@@ -236,8 +232,7 @@ public class FollowCamera : MonoBehaviour
 
         //si el jugador es mayor de 0f entonces se moverá a la izquierda.
          if (playerViewportPosition.x >= 0f ){
-             Vector3 pos = transform.position;  
-            pos = player.transform.position + offset; 
+             Vector3 pos = player.transform.position + offset; 
                      
             //movimiento de la cámara, se recomienda entonces la mitad del fixeddeltatime
              Vector3 newPos = Vector3.Lerp(transform.position, pos, smoothFactor * Time.fixedDeltaTime);          
