@@ -41,8 +41,6 @@ public class Timer : MonoBehaviour
 
     void UpdateTimerDisplay()
     {
-        int minutes = Mathf.FloorToInt(currentTime / 120); 
-
         // Whole seconds remaining, e.g. 95.7 shows as 95; the {0:00} format pads single digits,
         // so 7.3 shows as 07.
         int seconds = Mathf.FloorToInt(currentTime);
