@@ -38,7 +38,7 @@ public static class Scenes
         return box;
     }
 
-    static void Text(string name) => Make(name).AddComponent<TextMeshProUGUI>();
+    static TextMeshProUGUI Text(string name) => Make(name).AddComponent<TextMeshProUGUI>();
 
     static void Menu()
     {
@@ -155,7 +155,7 @@ public static class Scenes
         var dropdownA = Make("DropdownA").AddComponent<TMP_Dropdown>();
         var dropdownB = Make("DropdownB").AddComponent<TMP_Dropdown>();
         dropdownB.value = -1;
-        var text = Make("Text").AddComponent<TextMeshProUGUI>();
+        var text = Text("Text");
         // The inspector sets DropdownSample's private serialized fields.
         typeof(DropdownSample).GetField("text", Any).SetValue(sample, text);
         typeof(DropdownSample).GetField("dropdownWithoutPlaceholder", Any).SetValue(sample, dropdownA);
